@@ -79,7 +79,7 @@ Master Thesis, Hochschule für Technik Rapperswil, 2008-2010
             pathToConfigFile = files[counter];
           }
         }
-        catch (FormatException)
+        catch (Exception e) when (e is FormatException || e is OverflowException)
         {
           Logger.WriteWarning("no file has been chosen");
           return;
