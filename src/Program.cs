@@ -89,8 +89,8 @@ Master Thesis, Hochschule für Technik Rapperswil, 2008-2010
       try
       {
 
-        AlgorithmViewer v = new AlgorithmViewer(pathToConfigFile, "MotionByDiffColors");
-        v.ShowDialog();
+        AlgorithmViewer viewer = new AlgorithmViewer(pathToConfigFile, "MotionByDiffColors");
+        viewer.ShowDialog();
       }
       catch (Exception e)
       {
